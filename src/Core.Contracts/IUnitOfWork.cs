@@ -1,0 +1,9 @@
+namespace Core.Contracts
+{
+    /// <summary>
+    /// Contract of the unit of work of the Data layer.
+    /// </summary>
+    public interface IUnitOfWork
+    {
+    }
+}
