@@ -22,7 +22,7 @@ namespace IoC.Resolver
         /// <returns>Autoregistered services collection.</returns>
         internal static IServiceCollection RegisterDataLayer(this IServiceCollection services, IConfiguration configuration)
         {
-            Type genericType = typeof(IGenericRepository<>)!.GetGenericTypeDefinition();
+            Type genericType = typeof(IGenericRepository<>);
 
             // Only interfaces in the contracts assembly that implement the generic repository
             // interface are scanned; the generic definition itself is matched by the filter and

@@ -19,9 +19,7 @@ namespace IoC.Resolver
         /// <returns>Autoregistered services collection.</returns>
         internal static IServiceCollection RegisterBusinessLayer(this IServiceCollection services)
         {
-            // Taking the definition of an open generic type returns the same type, so this equals
-            // typeof(IGenericService<>).
-            Type genericType = typeof(IGenericService<>)!.GetGenericTypeDefinition();
+            Type genericType = typeof(IGenericService<>);
 
             services = typeof(IGenericService<>)!
                            .Assembly
