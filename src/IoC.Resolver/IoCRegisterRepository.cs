@@ -27,10 +27,10 @@ namespace IoC.Resolver
             // Only interfaces in the contracts assembly that implement the generic repository
             // interface are scanned; the generic definition itself is matched by the filter and
             // gets no implementation.
-            services = typeof(IGenericRepository<>)!
+            services = typeof(IGenericRepository<>)
                     .Assembly
-                    .GetTypes(e => e.IsInterface && e.ImplementsGenericInterface(genericType!))
-                    ?.Aggregate((IServiceCollection)services, (service, iRepository) =>
+                    .GetTypes(e => e.IsInterface && e.ImplementsGenericInterface(genericType))
+                    .Aggregate(services, (service, iRepository) =>
                     {
                         // The first class in the data assembly assignable to the interface is
                         // taken, so a second implementation of the same interface is ignored.
@@ -43,7 +43,7 @@ namespace IoC.Resolver
                             _ = service.AddTransient(iRepository, type);
 
                         return service;
-                    })!;
+                    });
 
             // The connection string is read each time a repository is resolved; a missing
             // "SqlConnection" entry surfaces only then, not here.

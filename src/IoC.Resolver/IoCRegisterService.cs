@@ -21,7 +21,7 @@ namespace IoC.Resolver
         {
             Type genericType = typeof(IGenericService<>);
 
-            services = typeof(IGenericService<>)!
+            services = typeof(IGenericService<>)
                            .Assembly
                            .GetTypes(e => e.IsInterface && e.ImplementsGenericInterface(genericType))
                            .Aggregate(services, (service, iServiceType) =>
@@ -29,7 +29,7 @@ namespace IoC.Resolver
                                // The first matching class in the business assembly wins; an
                                // interface implemented by two classes is bound to whichever one
                                // the scan returns first.
-                               Type? type = typeof(GenericService<>)!
+                               Type? type = typeof(GenericService<>)
                                                .Assembly.FindType(t => t.IsClass && iServiceType.IsAssignableFrom(t));
 
                                // An interface with no implementing class is left unregistered and
